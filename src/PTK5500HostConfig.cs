@@ -168,6 +168,10 @@ namespace DORTATEC.Integration
 
                 // The dialog closes only when the row was built or edited. A failure logs and
                 // leaves the dialog open.
+                if (this.rowDevice == null)
+                {
+                    return;
+                }
                 this.ParentForm.DialogResult = DialogResult.OK;
                 this.ParentForm.Close();
             }

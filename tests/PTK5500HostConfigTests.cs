@@ -121,6 +121,33 @@ namespace DORTATEC.Integration.Tests
             }
         }
 
+        [Fact]
+        public void FailedRowOfNewPointKeepsDialogOpen()
+        {
+            PTK5500Host device = new PTK5500Host();
+            device.imagePath = device.imageURL = "PTK5500_Normal.gif";
+            DataColumn column = DeviceTable.Devices.Columns["tag5"];
+            DeviceTable.Devices.Columns.Remove(column);
+            try
+            {
+                using (Form form = new Form())
+                {
+                    PTK5500HostConfig config = Show(device, form);
+                    Fill(config);
+
+                    Assert.Null(Save(config));
+
+                    Assert.Null(config.rowDevice);
+                    Assert.Equal(DialogResult.None, form.DialogResult);
+                    Assert.True(form.Visible);
+                }
+            }
+            finally
+            {
+                DeviceTable.Devices.Columns.Add(column);
+            }
+        }
+
         [Theory]
         [InlineData("txtMap", "", "所属地图不能为空！")]
         [InlineData("txtX", "1a", "设备信息点坐标不合法！")]
