@@ -75,7 +75,7 @@ namespace DORTATEC.Integration.Tests
         }
 
         [Fact]
-        public void J7_SaveOfNewPointMakesRowAndClosesWithOK()
+        public void SaveOfNewPointMakesRowAndClosesWithOK()
         {
             PTK5500Host device = new PTK5500Host();
             device.imagePath = device.imageURL = "PTK5500_Normal.gif";
@@ -97,7 +97,7 @@ namespace DORTATEC.Integration.Tests
         }
 
         [Fact]
-        public void J8_SaveOfStoredPointWritesTrimmedValuesAndClosesWithOK()
+        public void SaveOfStoredPointWritesTrimmedValuesAndClosesWithOK()
         {
             PTK5500Host device = PTK5500HostTests.Load("192.168.0.4");
             using (Form form = new Form())

@@ -62,7 +62,7 @@ namespace DORTATEC.Integration.Tests
         }
 
         [Fact]
-        public void J1_LoadsSettingsStatusAndIconFromRow()
+        public void LoadsSettingsStatusAndIconFromRow()
         {
             PTK5500Host host = Load("192.168.0.4");
 
@@ -75,7 +75,7 @@ namespace DORTATEC.Integration.Tests
         }
 
         [Fact]
-        public void J2_SettingsAreWrittenAndReadByKey()
+        public void SettingsAreWrittenAndReadByKey()
         {
             PTK5500Host host = new PTK5500Host();
             string[] keys = { "HOSTID", "ALARMID", "DEVICEPASS", "DEVICEPORT" };
@@ -93,7 +93,7 @@ namespace DORTATEC.Integration.Tests
         }
 
         [Fact]
-        public void J3_StatusEventSetsStatusAndTimeAndAlarmEventRaisesHostAlarm()
+        public void StatusEventSetsStatusAndTimeAndAlarmEventRaisesHostAlarm()
         {
             PTK5500Host host = Load("192.168.0.4");
 
@@ -155,7 +155,7 @@ namespace DORTATEC.Integration.Tests
         }
 
         [Fact]
-        public void J4_DescriptionAddsStatusAndRefreshTime()
+        public void DescriptionAddsStatusAndRefreshTime()
         {
             PTK5500Host host = Load("192.168.0.4");
             host.ProcessEvent(StatusEvent("故障"));
@@ -165,7 +165,7 @@ namespace DORTATEC.Integration.Tests
         }
 
         [Fact]
-        public void J5_CloneIsANewRowWithTheNextAddress()
+        public void CloneIsANewRowWithTheNextAddress()
         {
             PTK5500Host host = Load("192.168.0.4");
 
@@ -191,7 +191,7 @@ namespace DORTATEC.Integration.Tests
         }
 
         [Fact]
-        public void J6_MouseIsHandedToHostWithoutThrowing()
+        public void MouseIsHandedToHostWithoutThrowing()
         {
             PTK5500Host host = Load("192.168.0.4");
 
