@@ -58,11 +58,9 @@ namespace DORTATEC.Integration
 
             try
             {
-                string next = "";
                 // The clone's address is the next address after this one, taken from addressCode
                 // by CommonTools.GetNextIP.
-                next = CommonTools.GetNextIP(addressCode);
-                row["KW"] = next;
+                row["KW"] = CommonTools.GetNextIP(addressCode);
 
                 return row;
             }
