@@ -165,7 +165,7 @@ namespace DORTATEC.Integration
             }
         }
 
-        //多态ProcessEveny
+        //多态ProcessEvent
         public override bool ProcessEvent(XmlNode xmlNodeEvent)
         {
             // Only events the base class accepts reach the handling here. Otherwise false goes
